@@ -168,9 +168,9 @@ namespace Zalrotor.Api
             if (response.IsSuccessStatusCode)
             {
                 var jsonResponse = await response.Content.ReadAsAsync<BaseResponseApiModel>();
-                // The server returns the new customer id in Result; the cast assumes it arrives as
-                // an integer value.
-                return (int)jsonResponse.Result;
+                // The server returns the new customer id in Result; Json.NET boxes a JSON number as
+                // a long, so it is converted rather than unboxed.
+                return Convert.ToInt32(jsonResponse.Result);
             }
 
             throw new Exception("Bad request");

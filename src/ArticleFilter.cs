@@ -71,9 +71,9 @@ namespace Zalrotor.Api.Models
             if (ChangedSinceTicks.HasValue)
                 args.Add($"changedSinceTicks={ChangedSinceTicks.Value}");
             // An empty or null tag is skipped entirely rather than sent as "tag=". The tag is
-            // appended as is, so characters such as '&' or spaces are not escaped here.
+            // escaped, so characters such as '&', '#' or spaces reach the server as part of it.
             if (!string.IsNullOrEmpty(Tag))
-                args.Add("tag=" + Tag);
+                args.Add("tag=" + System.Uri.EscapeDataString(Tag));
             if (IgnoreIdentifications.HasValue)
                 args.Add($"ignIdents={IgnoreIdentifications.Value}");
             if (IgnoreSuppliers.HasValue)

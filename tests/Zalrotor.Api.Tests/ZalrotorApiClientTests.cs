@@ -152,6 +152,7 @@ namespace Zalrotor.Api.Tests
         public async Task GetArticles_EachFilterParameterChangesTheAnswer()
         {
             Assert.Equal(new[] { 1, 2 }, await ArticleIds(new ArticleFilter { Tag = "summer" }));
+            Assert.Equal(new[] { 4 }, await ArticleIds(new ArticleFilter { Tag = "pots & pans" }));
             Assert.Equal(new[] { 2, 3 }, await ArticleIds(new ArticleFilter { MainArticleId = 1 }));
             Assert.Empty(await ArticleIds(new ArticleFilter { ChangedSinceTicks = DateTime.UtcNow.Ticks }));
             Assert.Equal(4, (await ArticleIds(new ArticleFilter { ChangedSinceTicks = DateTime.UtcNow.AddHours(-1).Ticks })).Length);

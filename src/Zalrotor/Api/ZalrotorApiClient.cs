@@ -62,9 +62,7 @@ namespace Zalrotor.Api
                 var baseResp = await result.Content.ReadAsAsync<BaseResponseApiModel>();
                 // Result is turned back into JSON text with ToString and deserialized into the
                 // concrete list type.
-                var transactions = JsonConvert.DeserializeObject<List<ArticleApiModel>>(baseResp.Result.ToString());
-
-                return transactions;
+                return JsonConvert.DeserializeObject<List<ArticleApiModel>>(baseResp.Result.ToString());
             }
 
             // Any non-success status ends up here, and the status code and body are not kept in
@@ -82,9 +80,7 @@ namespace Zalrotor.Api
             if (result.IsSuccessStatusCode)
             {
                 var baseResp = await result.Content.ReadAsAsync<BaseResponseApiModel>();
-                var transactions = JsonConvert.DeserializeObject<List<ArticleGroupApiModel>>(baseResp.Result.ToString());
-
-                return transactions;
+                return JsonConvert.DeserializeObject<List<ArticleGroupApiModel>>(baseResp.Result.ToString());
             }
 
             throw new Exception("Bad request");
@@ -103,14 +99,12 @@ namespace Zalrotor.Api
         {
             // The day is sent as a date only, e.g. 2024-03-05 becomes "saleDay=2024-03-05"; the
             // time part is dropped.
-            var result = await GetAsync($"api/transactions?saleDay=" + saleDay.ToString("yyyy-MM-dd"));
+            var result = await GetAsync("api/transactions?saleDay=" + saleDay.ToString("yyyy-MM-dd"));
 
             if (result.IsSuccessStatusCode)
             {
                 var baseResp = await result.Content.ReadAsAsync<BaseResponseApiModel>();
-                var transactions = JsonConvert.DeserializeObject<List<TransactionApiModel>>(baseResp.Result.ToString());
-
-                return transactions;
+                return JsonConvert.DeserializeObject<List<TransactionApiModel>>(baseResp.Result.ToString());
             }
 
             throw new Exception("Bad request");
@@ -137,14 +131,12 @@ namespace Zalrotor.Api
             filter.IsSupplier = false;
 
 
-            var result = await GetAsync("api/customers" + filter?.ToQueryString());
+            var result = await GetAsync("api/customers" + filter.ToQueryString());
 
             if (result.IsSuccessStatusCode)
             {
                 var baseResp = await result.Content.ReadAsAsync<BaseResponseApiModel>();
-                var transactions = JsonConvert.DeserializeObject<List<PersonApiModel>>(baseResp.Result.ToString());
-
-                return transactions;
+                return JsonConvert.DeserializeObject<List<PersonApiModel>>(baseResp.Result.ToString());
             }
 
             throw new Exception("Bad request");
@@ -210,9 +202,7 @@ namespace Zalrotor.Api
             if (result.IsSuccessStatusCode)
             {
                 var baseResp = await result.Content.ReadAsAsync<BaseResponseApiModel>();
-                var transactions = JsonConvert.DeserializeObject<List<ArticleStockApiModel>>(baseResp.Result.ToString());
-
-                return transactions;
+                return JsonConvert.DeserializeObject<List<ArticleStockApiModel>>(baseResp.Result.ToString());
             }
 
             throw new Exception("Bad request");
@@ -245,9 +235,7 @@ namespace Zalrotor.Api
             if (result.IsSuccessStatusCode)
             {
                 var baseResp = await result.Content.ReadAsAsync<BaseResponseApiModel>();
-                var transactions = JsonConvert.DeserializeObject<List<CustomerProfileApiModel>>(baseResp.Result.ToString());
-
-                return transactions;
+                return JsonConvert.DeserializeObject<List<CustomerProfileApiModel>>(baseResp.Result.ToString());
             }
 
             throw new Exception("Bad request");

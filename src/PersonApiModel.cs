@@ -173,19 +173,19 @@ namespace Zalrotor.Api.Models
         {
             // Lines are collected in order and joined at the end, so optional parts such as the
             // company name or street supplement simply leave no blank line when missing.
-            var m = new List<string>();
-            if (!string.IsNullOrEmpty(this.CompanyName))
-                m.Add(CompanyName);
+            var lines = new List<string>();
+            if (!string.IsNullOrEmpty(CompanyName))
+                lines.Add(CompanyName);
 
             // Null parts concatenate as empty strings, and Trim only removes the outer spaces.
             // With a missing salutation title this gives inner double spaces, e.g. "M  Anna
             // Meier".
-            m.Add((Salutation + " " + SalutationTitle + " " + Firstname + " " + Name).Trim());
+            lines.Add((Salutation + " " + SalutationTitle + " " + Firstname + " " + Name).Trim());
             // Street and number are not trimmed, so when both are empty this line is a single
             // space rather than being dropped.
-            m.Add(Street + " " + StreetNumber);
+            lines.Add(Street + " " + StreetNumber);
             if (!string.IsNullOrEmpty(StreetSupplement))
-                m.Add(StreetSupplement);
+                lines.Add(StreetSupplement);
 
             string country = "";
             // Only the code "CH" is omitted from the last line, so addresses inside that country
@@ -195,9 +195,9 @@ namespace Zalrotor.Api.Models
                 country = CountryIsoCode;
             // Example: Zip "8000", City "Zurich", CountryIsoCode "CH" gives "8000 Zurich"; with
             // "DE" it gives "8000 Zurich DE".
-            m.Add((Zip + " " + City + " " + country).Trim());
+            lines.Add((Zip + " " + City + " " + country).Trim());
             // Lines are separated by "\r\n" with no trailing line break after the last one.
-            return string.Join("\r\n", m);
+            return string.Join("\r\n", lines);
         }
     }
 }
